@@ -30,7 +30,10 @@ namespace TermFrequency.Tests {
       } finally {
         Console.SetOut(original);
       }
-      return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+      // Each line ends with a newline, so the text after the last one must be empty.
+      string[] lines = output.ToString().Split('\n');
+      Assert.Equal("", lines[^1]);
+      return lines[..^1];
     }
 
     [Fact]
